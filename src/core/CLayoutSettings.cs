@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public static class CLayoutSettings
+public static partial class CLayoutSettings
 {
 	public static float 	s_iStartScale 	= 1.0f;
 	public static Vector2 	s_pBoardPos 	= new Vector2(0,0);

@@ -1,5 +1,4 @@
 using UnityEngine;
-using CommonTypes;
 
 public static partial class CLayoutSettings
 {

@@ -6,7 +6,7 @@ public static partial class CLayoutSettings
 	{
 		s_pBoardPos = new Vector2(110f, 140f);
 		s_iScoreMultByDifficulty = 1;
-		s_iCoinsBonusForWin = 1;
+		s_iCoinsBonusForWin = 10;
 		CLayoutSettings.s_aTilesPosition[0] = new Vector2(43f, 0f);
 		CLayoutSettings.s_aTilesPosition[1] = new Vector2(43f, 57f);
 		CLayoutSettings.s_aTilesPosition[2] = new Vector2(86f, 0f);

@@ -1,0 +1,50 @@
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test starts the game anew, as a fresh start of the host would: an empty world, then the menu.
+public abstract class GameTest
+{
+    protected GameTest()
+    {
+        Engine.Reset();
+        CMain.s_oMain = null;
+        CMain.s_iCoins = 0;
+        CMain.s_bAudioActive = true;
+        settings.START_LAYOUT_PACK_ENABLED = new bool[] { true, false, false, false, false };
+        CMain.s_aEnabledLayoutPack = settings.START_LAYOUT_PACK_ENABLED;
+        CSoundManager.s_oSoundManager = null;
+        PlayerPrefs.DeleteAll();
+        Social.Active.ResetForTests();
+        Facebook.Unity.FB.ResetForTests();
+        Player.Boot();
+    }
+
+    protected static GameObject Find(string szPath)
+    {
+        GameObject oFound = Player.Find(szPath);
+        Assert.True(oFound != null, "no active object at " + szPath);
+        return oFound;
+    }
+
+    protected static string TextAt(string szPath)
+    {
+        return Find(szPath).GetComponent<UnityEngine.UI.Text>().text;
+    }
+
+    protected static void Click(string szPath)
+    {
+        Assert.True(Player.Click(szPath), "no active object at " + szPath);
+    }
+
+    protected static void GoTo(params string[] aButtons)
+    {
+        foreach (string szButton in aButtons)
+        {
+            Click(szButton);
+            Player.Wait(3);
+        }
+    }
+}
