@@ -19,5 +19,16 @@ public static class Scenes
             new GameObject("Menu").AddComponent<CMenu>();
         });
         Engine.RegisterScene("mode_menu", () => new GameObject("ModeMenu").AddComponent<CModeMenu>());
+        Engine.RegisterScene("levelselection", () =>
+        {
+            GameObject oLevelMenu = new GameObject("LevelMenu");
+            Transform oContainer = oLevelMenu.transform.Find("LayoutButtonContainer");
+            foreach (string szPage in new[] { "layout_new", "layout_base_0", "layout_base_1", "layout_pack_0", "layout_7_wonder", "layout_winter" })
+            {
+                int iButtons = szPage == "layout_7_wonder" ? 7 : 6;
+                for (int i = 0; i < iButtons; i++) oContainer.Find(szPage + "/but_" + i).gameObject.AddComponent<CLayoutButton>();
+            }
+            oLevelMenu.AddComponent<CLevelMenu>();
+        });
     }
 }
