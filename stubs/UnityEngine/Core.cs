@@ -407,12 +407,17 @@ namespace UnityEngine.StandIn
             s_aDeferred.Clear();
             foreach (Action oAction in aDeferred) oAction();
 
+            flushDestroys();
+            Input.endFrame();
+            loadPendingScene();
+        }
+
+        // Objects destroyed in a new scene's Awake go within the same frame, before any Start.
+        private static void flushDestroys()
+        {
             Object[] aToDestroy = s_aToDestroy.ToArray();
             s_aToDestroy.Clear();
             foreach (Object oObject in aToDestroy) destroyNow(oObject);
-
-            Input.endFrame();
-            loadPendingScene();
         }
 
         private static bool isRunning(MonoBehaviour oBehaviour)
@@ -454,6 +459,7 @@ namespace UnityEngine.StandIn
             }
             s_aScenes[szName]();
             SceneManagement.SceneManager.raiseLoaded(szName);
+            flushDestroys();
         }
 
         internal static void registerComponent(Component oComponent)

@@ -4,14 +4,24 @@ public class CMenu : MonoBehaviour {
     private const int ON_MOUSE_UP = 1;
 
     private Transform _oPlayBut;
+    private Transform _oOptionsBut;
 
     void Start(){
         _oPlayBut = transform.Find("but_play");
         _oPlayBut.GetComponent<CGfxButton>().addEventListener(ON_MOUSE_UP, _onPlay);
         _oPlayBut.GetComponent<CGfxButton>().setPulse();
+
+        _oOptionsBut = transform.Find("but_options");
+        _oOptionsBut.GetComponent<CGfxButton>().addEventListener(ON_MOUSE_UP, _onOptions);
+        screen_manager.anchorElement(_oOptionsBut, TextAnchor.UpperRight);
     }
 
     private void _onPlay(object[] aParam){
         CMain.s_oMain.gotoModeMenu();
+    }
+
+    private void _onOptions(object[] aParam){
+        GameObject oConfigPanel = Instantiate(Resources.Load("prefab/ConfigPanel")) as GameObject;
+        oConfigPanel.GetComponent<CMenuConfigPanel>().startScene();
     }
 }

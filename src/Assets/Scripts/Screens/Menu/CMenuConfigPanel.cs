@@ -168,7 +168,7 @@ public class CMenuConfigPanel : MonoBehaviour {
             _oButLogin.enable(false);
             _oButAchievements.enable(true);
             _oButLeaderboard.enable(true);
-            CAchievementsManager.s_oAchievementsManager.checkAchievements("ACHIEVEMENT_ID_PLACEHOLDER");
+            CAchievementsManager.s_oAchievementsManager.checkAchievements("YOUR_ACHIEVEMENT_WELCOME_ID");
             gameStateManager.initData(null);
         }
 
