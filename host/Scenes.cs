@@ -12,6 +12,8 @@ public static class Scenes
             oMain.transform.Find("LoadingScreen").gameObject.SetActive(false);
             oMain.AddComponent<CMain>();
             oMain.AddComponent<CSoundManager>();
+            oMain.AddComponent<CAdsManager>();
+            oMain.AddComponent<CAdVideoManager>();
             oMain.AddComponent<CLoginManager>();
             oMain.AddComponent<CFacebookManager>();
             oMain.AddComponent<CAchievementsManager>();

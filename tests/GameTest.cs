@@ -16,6 +16,9 @@ public abstract class GameTest
         settings.START_LAYOUT_PACK_ENABLED = new bool[] { true, false, false, false, false };
         CMain.s_aEnabledLayoutPack = settings.START_LAYOUT_PACK_ENABLED;
         CSoundManager.s_oSoundManager = null;
+        CAdsManager.s_oAdsManager = null;
+        CAdVideoManager.s_oAdVideoManager = null;
+        GoogleMobileAds.Api.AdLoadTestHook.NextLoadsAnswer = GoogleMobileAds.Api.AdLoadAnswer.Nothing;
         PlayerPrefs.DeleteAll();
         Social.Active.ResetForTests();
         Facebook.Unity.FB.ResetForTests();
