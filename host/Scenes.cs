@@ -19,5 +19,6 @@ public static class Scenes
             new GameObject("Menu").AddComponent<CMenu>();
         });
         Engine.RegisterScene("mode_menu", () => new GameObject("ModeMenu").AddComponent<CModeMenu>());
+        Engine.RegisterScene("game_memory", () => new GameObject("MemoryGame").AddComponent<Memory.CGame>());
     }
 }
