@@ -32,5 +32,6 @@ public static class Scenes
             }
             oLevelMenu.AddComponent<CLevelMenu>();
         });
+        Engine.RegisterScene("game_memory", () => new GameObject("MemoryGame").AddComponent<Memory.CGame>());
     }
 }
