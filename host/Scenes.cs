@@ -32,6 +32,12 @@ public static class Scenes
             }
             oLevelMenu.AddComponent<CLevelMenu>();
         });
+        Engine.RegisterScene("game", () =>
+        {
+            GameObject oGame = new GameObject("Game");
+            oGame.transform.Find("Interface").gameObject.AddComponent<CInterface>();
+            oGame.AddComponent<CGame>();
+        });
         Engine.RegisterScene("game_memory", () => new GameObject("MemoryGame").AddComponent<Memory.CGame>());
     }
 }

@@ -1,7 +1,5 @@
 using UnityEngine;
 
-namespace Memory
-{
     public class CBoardController : MonoBehaviour
     {
 
@@ -95,5 +93,3 @@ namespace Memory
 
 
     }
-
-}

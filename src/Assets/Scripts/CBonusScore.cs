@@ -1,7 +1,5 @@
 using UnityEngine;
 
-namespace Memory
-{
     public class CBonusScore : MonoBehaviour
     {
 
@@ -85,4 +83,3 @@ namespace Memory
 
 
     }
-}

@@ -107,7 +107,7 @@ public class CInterface : MonoBehaviour {
     
     private void _onConfig(object[] aParam){
         GameObject oConfigPanel = Instantiate(Resources.Load("prefab/ConfigPanel")) as GameObject; 
-        oConfigPanel.GetComponent<CConfigPanel>().startScene();
+        oConfigPanel.GetComponent<CMenuConfigPanel>().startScene();
     }
     
     private void _onConfirmExit(object[] aParam){

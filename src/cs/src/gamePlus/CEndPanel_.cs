@@ -54,11 +54,11 @@ public class CEndPanel : MonoBehaviour{
 		if(bWin){
 			_oCongratsText.text = CLang.TEXT_CONGRATULATIONS;
 			
-			CAchievementsManager.s_oAchievementsManager.checkAchievements("YOUR_ACHIEVEMENT_ID_1", new object[0]);
-			CAchievementsManager.s_oAchievementsManager.checkAchievements("YOUR_ACHIEVEMENT_ID_2", new object[0]);
-			CAchievementsManager.s_oAchievementsManager.checkAchievements("YOUR_ACHIEVEMENT_ID_3", new object[0]);
-			CAchievementsManager.s_oAchievementsManager.checkAchievements("YOUR_ACHIEVEMENT_ID_4", new object[0]);
-			CAchievementsManager.s_oAchievementsManager.checkAchievements("YOUR_ACHIEVEMENT_ID_5", new object[]{iTime});
+			CAchievementsManager.s_oAchievementsManager.checkAchievements("YOUR_ACHIEVEMENT_BEGINNER_ID", new object[0]);
+			CAchievementsManager.s_oAchievementsManager.checkAchievements("YOUR_ACHIEVEMENT_INTERMEDIATE_ID", new object[0]);
+			CAchievementsManager.s_oAchievementsManager.checkAchievements("YOUR_ACHIEVEMENT_ADVANCED_ID", new object[0]);
+			CAchievementsManager.s_oAchievementsManager.checkAchievements("YOUR_ACHIEVEMENT_MASTER_ID", new object[0]);
+			CAchievementsManager.s_oAchievementsManager.checkAchievements("YOUR_ACHIEVEMENT_FAST_ID", new object[]{iTime});
 		}else{
 			_oCongratsText.text = CLang.TEXT_OOPS;
 		}
