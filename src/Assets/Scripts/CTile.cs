@@ -14,6 +14,7 @@ public class CTile : MonoBehaviour {
     private bool _bSelected;
     private bool _bHint;
     private bool _bRemoving;
+    private bool _bHelp;
 
     private List<int> _aLeftBlocks;
     private List<int> _aRightBlocks;
@@ -32,6 +33,8 @@ public class CTile : MonoBehaviour {
     public void init(int iIndex, Vector2 pPos, string szValue, int[] aLeft, int[] aRight, int[] aUp, BlockingCell[] aBlockList, int iHeight){
         _iIndex = iIndex;
         _iHeight = iHeight;
+        CHelpPanel oHelp;
+        _bHelp = transform.parent.gameObject.TryGetComponent(out oHelp);
 
         // Layout positions are pixels from the board's top left corner; the screen is 1280x720 pixels.
         float iX = CLayoutSettings.s_pBoardPos.x + pPos.x + TILE_HALF_WIDTH - Screen.width/2f;
@@ -117,6 +120,12 @@ public class CTile : MonoBehaviour {
 
     public void remove(){
         CSoundManager.s_aSounds["remove_tile"].Play();
+        if(_bHelp){
+            // The help panel's example board frees the tiles this one blocked, as the game does.
+            foreach(BlockingCell oCell in _aBlockList){
+                transform.parent.Find("tile_"+oCell.index).GetComponent<CTile>().removeBlock(_iIndex);
+            }
+        }
         disable();
     }
 
@@ -134,7 +143,11 @@ public class CTile : MonoBehaviour {
 
     private void _onFadeOut(){
         gameObject.SetActive(false);
-        CGame.s_oGame.onTileRemoved();
+        if(_bHelp){
+            CHelpPanel.s_oHelp.onTileRemoved();
+        }else{
+            CGame.s_oGame.onTileRemoved();
+        }
     }
 
     void OnMouseOver(){
@@ -145,10 +158,18 @@ public class CTile : MonoBehaviour {
         if(_bSelected){
             _bHint = false;
             deselect();
-            CGame.s_oGame.onTileDeselected();
+            if(_bHelp){
+                CHelpPanel.s_oHelp.onTileDeselected();
+            }else{
+                CGame.s_oGame.onTileDeselected();
+            }
         }else{
             _select();
-            CGame.s_oGame.onTileSelected(_iIndex);
+            if(_bHelp){
+                CHelpPanel.s_oHelp.onTileSelected(_iIndex);
+            }else{
+                CGame.s_oGame.onTileSelected(_iIndex);
+            }
         }
     }
 }
