@@ -22,6 +22,7 @@ public abstract class GameTest
         PlayerPrefs.DeleteAll();
         Social.Active.ResetForTests();
         Facebook.Unity.FB.ResetForTests();
+        CFacebookManager.s_aFacebookUserInfo.Clear();
         Player.Boot();
     }
 
