@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -10,6 +11,7 @@ public abstract class GameTest
     protected GameTest()
     {
         Engine.Reset();
+        CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentUICulture = new CultureInfo("en-US");
         CMain.s_oMain = null;
         CMain.s_iCoins = 0;
         CMain.s_bAudioActive = true;
@@ -22,6 +24,7 @@ public abstract class GameTest
         PlayerPrefs.DeleteAll();
         Social.Active.ResetForTests();
         Facebook.Unity.FB.ResetForTests();
+        CFacebookManager.s_aFacebookUserInfo.Clear();
         Player.Boot();
     }
 
