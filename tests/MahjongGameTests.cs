@@ -135,7 +135,11 @@ public class MahjongGameTests : GameTest
     [Fact]
     public void EveryLayoutOfTheLevelMenuDealsAllItsTiles()
     {
-        foreach (string szLayout in new[] { "scorpion", "monument", "fortress", "temple", "zeus", "snowman", "fir_tree" })
+        string[] aLayouts = { "scorpion", "tiger", "dog", "classic", "monument", "pyramids", "arena", "four", "the_wall", "fortress", "spider",
+            "circle", "ship", "heart", "ruins", "arrow", "temple", "west", "hourglass", "letters", "fighter", "artemis_temple", "zeus",
+            "hanging_gardens", "lighthouse", "colossus", "mausoleum", "great_pyramid", "snowflake", "snowman", "umbrella", "ice_skate",
+            "hot_chocolate", "fir_tree" };
+        foreach (string szLayout in aLayouts)
         {
             CMain.s_oMain.gotoGame(szLayout, 1);
             Player.Wait(2.2f);
