@@ -17,13 +17,9 @@ namespace UnityEngine.Advertisements
         private static readonly HashSet<string> s_aReady = new HashSet<string>();
 
         public static bool isInitialized { get; private set; }
-        public static string gameId { get; private set; }
-        public static bool testMode { get; private set; }
 
         public static void Initialize(string gameId, bool testMode)
         {
-            Advertisement.gameId = gameId;
-            Advertisement.testMode = testMode;
             isInitialized = true;
         }
 

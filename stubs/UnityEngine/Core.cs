@@ -351,10 +351,9 @@ namespace UnityEngine.StandIn
         private static readonly List<Object> s_aToDestroy = new List<Object>();
         private static readonly List<Action> s_aDeferred = new List<Action>();
         private static readonly Dictionary<string, Action> s_aScenes = new Dictionary<string, Action>();
-        private static readonly Dictionary<string, MethodInfo> s_aMethods = new Dictionary<string, MethodInfo>();
+        private static readonly Dictionary<(Type, string), MethodInfo> s_aMethods = new Dictionary<(Type, string), MethodInfo>();
         private static string s_szPendingScene;
 
-        public static int s_iFrameCount;
         public static GameObject s_oMouseTarget;
 
         public static IList<GameObject> roots { get { return s_aRoots; } }
@@ -362,11 +361,6 @@ namespace UnityEngine.StandIn
         public static void RegisterScene(string szName, Action oBuild)
         {
             s_aScenes[szName] = oBuild;
-        }
-
-        public static bool HasScene(string szName)
-        {
-            return s_aScenes.ContainsKey(szName);
         }
 
         // Runs the action at the end of the current frame.
@@ -382,7 +376,6 @@ namespace UnityEngine.StandIn
 
         public static void Frame()
         {
-            s_iFrameCount++;
             Time.time += Time.deltaTime;
 
             foreach (Component oComponent in s_aComponents.ToArray())
@@ -532,9 +525,9 @@ namespace UnityEngine.StandIn
 
         private static MethodInfo findMethod(Type oType, string szName)
         {
-            string szKey = oType.FullName + ":" + szName;
+            (Type, string) oKey = (oType, szName);
             MethodInfo oMethod;
-            if (s_aMethods.TryGetValue(szKey, out oMethod)) return oMethod;
+            if (s_aMethods.TryGetValue(oKey, out oMethod)) return oMethod;
             for (Type oCurrent = oType; oCurrent != null && oMethod == null; oCurrent = oCurrent.BaseType)
             {
                 foreach (MethodInfo oCandidate in oCurrent.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -546,7 +539,7 @@ namespace UnityEngine.StandIn
                     }
                 }
             }
-            s_aMethods[szKey] = oMethod;
+            s_aMethods[oKey] = oMethod;
             return oMethod;
         }
 

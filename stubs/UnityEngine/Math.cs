@@ -96,21 +96,12 @@ namespace UnityEngine
     {
         public static float Floor(float f) { return (float)Math.Floor(f); }
         public static float Ceil(float f) { return (float)Math.Ceiling(f); }
-        public static float Abs(float f) { return Math.Abs(f); }
         public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
-        public static float Min(float a, float b) { return Math.Min(a, b); }
-        public static float Max(float a, float b) { return Math.Max(a, b); }
-        public static int FloorToInt(float f) { return (int)Math.Floor(f); }
     }
 
     public static class Random
     {
-        private static System.Random s_oRandom = new System.Random();
-
-        public static void InitState(int iSeed)
-        {
-            s_oRandom = new System.Random(iSeed);
-        }
+        private static readonly System.Random s_oRandom = new System.Random();
 
         // A float in [min, max] and an int in [min, max), as Unity's.
         public static float Range(float fMin, float fMax)

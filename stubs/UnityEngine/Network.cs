@@ -25,34 +25,22 @@ namespace UnityEngine
     {
         private readonly List<KeyValuePair<string, string>> _aFields = new List<KeyValuePair<string, string>>();
 
-        // The fields added so far, in order (a name may repeat, as in a real form).
-        public IReadOnlyList<KeyValuePair<string, string>> fields { get { return _aFields; } }
-
         public void AddField(string fieldName, string value)
         {
             _aFields.Add(new KeyValuePair<string, string>(fieldName, value ?? ""));
         }
     }
 
-    // A request that is never sent: it is done at once with an empty answer and the error "no network".
+    // A request that is never sent: there is no network.
     public class WWW
     {
-        private static readonly List<WWW> s_aRequests = new List<WWW>();
-
-        // Test hook: every WWW made in this process, in order (nothing was sent for any of them).
-        public static IReadOnlyList<WWW> RequestsMadeForTests { get { return s_aRequests; } }
-
         public WWW(string url, WWWForm form)
         {
             this.url = url;
             this.form = form;
-            s_aRequests.Add(this);
         }
 
         public string url { get; private set; }
         public WWWForm form { get; private set; }
-        public bool isDone { get { return true; } }
-        public string text { get { return ""; } }
-        public string error { get { return "no network"; } }
     }
 }

@@ -107,7 +107,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object oMessage) { Console.Error.WriteLine(oMessage); }
-        public static void LogWarning(object oMessage) { Console.Error.WriteLine("warning: " + oMessage); }
         public static void LogError(object oMessage) { Console.Error.WriteLine("error: " + oMessage); }
     }
 
@@ -157,16 +156,10 @@ namespace UnityEngine
             oAsset.name = szName;
             return oAsset;
         }
-
-        public static T Load<T>(string szPath) where T : Object
-        {
-            return (T)Load(szPath, typeof(T));
-        }
     }
 
     public class Renderer : Component
     {
-        public bool enabled = true;
         public Material material = new Material(Shader.Find("Sprites/Default"));
         public int sortingOrder;
     }
@@ -184,21 +177,9 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public bool mute;
-        public bool loop;
-        public float volume = 1;
-        public bool isPlaying { get; private set; }
-        public int playCount;
 
-        public void Play()
-        {
-            isPlaying = true;
-            playCount++;
-        }
-
-        public void Stop()
-        {
-            isPlaying = false;
-        }
+        // Nothing is heard: a sound is played in silence.
+        public void Play() { }
     }
 
     public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
@@ -236,7 +217,6 @@ namespace UnityEngine.SceneManagement
 
     public static class SceneManager
     {
-        private static Scene s_oActive;
         public static event Events.UnityAction<Scene, LoadSceneMode> sceneLoaded;
 
         // Takes effect at the end of the frame.
@@ -245,21 +225,14 @@ namespace UnityEngine.SceneManagement
             StandIn.Engine.requestScene(szName);
         }
 
-        public static Scene GetActiveScene()
-        {
-            return s_oActive;
-        }
-
         internal static void raiseLoaded(string szName)
         {
-            s_oActive = new Scene { name = szName };
-            if (sceneLoaded != null) sceneLoaded(s_oActive, LoadSceneMode.Single);
+            if (sceneLoaded != null) sceneLoaded(new Scene { name = szName }, LoadSceneMode.Single);
         }
 
         internal static void reset()
         {
             sceneLoaded = null;
-            s_oActive = new Scene();
         }
     }
 }

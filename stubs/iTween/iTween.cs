@@ -29,15 +29,6 @@ public class iTween : MonoBehaviour
     public static void ScaleTo(GameObject oTarget, Hashtable aArgs) { launch(oTarget, "scale", aArgs); }
     public static void RotateTo(GameObject oTarget, Hashtable aArgs) { launch(oTarget, "rotate", aArgs); }
 
-    // Stops every tween on the object.
-    public static void Stop(GameObject oTarget)
-    {
-        foreach (iTween oTween in oTarget.GetComponentsInChildren<iTween>(true))
-        {
-            if (oTween.gameObject == oTarget) oTween.stop();
-        }
-    }
-
     private void stop()
     {
         _bStopped = true;

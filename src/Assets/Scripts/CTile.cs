@@ -8,7 +8,6 @@ public class CTile : MonoBehaviour {
     private const float FADE_TIME = 0.3f;
 
     private int _iIndex;
-    private int _iHeight;
     private string _szValue;
     private string _szFace;
     private bool _bSelected;
@@ -32,7 +31,6 @@ public class CTile : MonoBehaviour {
 
     public void init(int iIndex, Vector2 pPos, string szValue, int[] aLeft, int[] aRight, int[] aUp, BlockingCell[] aBlockList, int iHeight){
         _iIndex = iIndex;
-        _iHeight = iHeight;
         CHelpPanel oHelp;
         _bHelp = transform.parent.gameObject.TryGetComponent(out oHelp);
 
