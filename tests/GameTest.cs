@@ -1,5 +1,7 @@
 using System.Globalization;
+using System.Linq;
 using UnityEngine;
+using UnityEngine.SocialPlatforms;
 using UnityEngine.StandIn;
 using Xunit;
 
@@ -52,5 +54,20 @@ public abstract class GameTest
             Click(szButton);
             Player.Wait(3);
         }
+    }
+
+    protected static string[] CompletedAchievements()
+    {
+        string[] aIds = null;
+        Social.LoadAchievements(aAchievements => aIds = aAchievements.Where(a => a.completed).Select(a => a.id).OrderBy(s => s).ToArray());
+        return aIds;
+    }
+
+    protected static long BoardScore(string szBoard)
+    {
+        ILeaderboard oBoard = Social.CreateLeaderboard();
+        oBoard.id = szBoard;
+        oBoard.LoadScores(bOk => { });
+        return oBoard.localUserScore.value;
     }
 }

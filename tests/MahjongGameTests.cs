@@ -294,13 +294,8 @@ public class MahjongGameTests : GameTest
         Assert.Equal(51, PlayerPrefs.GetInt("coins"));
         Assert.Equal(CLang.TEXT_SCORE + ": " + CGame.s_oGame.getScore(), TextAt(END + "text_score/Text"));
 
-        long iBoard = -1;
-        UnityEngine.SocialPlatforms.ILeaderboard oBoard = Social.CreateLeaderboard();
-        oBoard.id = "LEADERBOARD_ID_TIGER";
-        oBoard.LoadScores(bOk => iBoard = oBoard.localUserScore.value);
-        Assert.Equal(CGame.s_oGame.getScore(), iBoard);
-        string[] aDone = null;
-        Social.LoadAchievements(aAll => aDone = aAll.Where(a => a.completed).Select(a => a.id).ToArray());
+        Assert.Equal(CGame.s_oGame.getScore(), BoardScore("LEADERBOARD_ID_TIGER"));
+        string[] aDone = CompletedAchievements();
         Assert.Contains("YOUR_ACHIEVEMENT_BEGINNER_ID", aDone);
         Assert.Contains("YOUR_ACHIEVEMENT_FAST_ID", aDone);
         Assert.DoesNotContain("YOUR_ACHIEVEMENT_INTERMEDIATE_ID", aDone);

@@ -39,21 +39,6 @@ public class OptionsTests : GameTest
         return oPrinted.ToString();
     }
 
-    private static string[] CompletedAchievements()
-    {
-        string[] aIds = null;
-        Social.LoadAchievements(aAchievements => aIds = aAchievements.Where(a => a.completed).Select(a => a.id).OrderBy(s => s).ToArray());
-        return aIds;
-    }
-
-    private static long BoardScore(string szBoard)
-    {
-        ILeaderboard oBoard = Social.CreateLeaderboard();
-        oBoard.id = szBoard;
-        oBoard.LoadScores(bOk => { });
-        return oBoard.localUserScore.value;
-    }
-
     [Fact]
     public void LanguageArrowsCycleAllSevenLanguagesBothWaysAndExitCloses()
     {
