@@ -29,13 +29,15 @@ public static class Player
     {
         string[] aParts = szPath.Split('/');
         GameObject oFound = pick(Engine.roots, aParts[0]);
-        for (int i = 1; i < aParts.Length && oFound != null; i++)
-        {
-            List<GameObject> aChildren = new List<GameObject>();
-            for (int j = 0; j < oFound.transform.childCount; j++) aChildren.Add(oFound.transform.GetChild(j).gameObject);
-            oFound = pick(aChildren, aParts[i]);
-        }
+        for (int i = 1; i < aParts.Length && oFound != null; i++) oFound = pick(children(oFound.transform), aParts[i]);
         return oFound;
+    }
+
+    private static List<GameObject> children(Transform oParent)
+    {
+        List<GameObject> aChildren = new List<GameObject>();
+        for (int i = 0; i < oParent.childCount; i++) aChildren.Add(oParent.GetChild(i).gameObject);
+        return aChildren;
     }
 
     private static GameObject pick(IEnumerable<GameObject> aObjects, string szName)
@@ -47,11 +49,11 @@ public static class Player
         return null;
     }
 
-    // Mouse down over the object, then up the next frame.
+    // Mouse down over the object, then up the next frame; false when there is none or a cover hides it.
     public static bool Click(string szPath)
     {
         GameObject oTarget = Find(szPath);
-        if (oTarget == null) return false;
+        if (oTarget == null || Cover(oTarget) != null) return false;
         Engine.s_oMouseTarget = oTarget;
         Input.SetMouse(true, false);
         Engine.Frame();
@@ -59,6 +61,51 @@ public static class Player
         Engine.Frame();
         Engine.s_oMouseTarget = null;
         return true;
+    }
+
+    // The active cover lying over the object, which takes its click in Unity, or null: a lock_menu over
+    // its siblings and all under them; a blockpanel over its own root but its ancestors, and over every older root.
+    public static GameObject Cover(GameObject oTarget)
+    {
+        for (Transform oNode = oTarget.transform; oNode.parent != null; oNode = oNode.parent)
+        {
+            GameObject oLock = pick(children(oNode.parent), "lock_menu");
+            if (oLock != null && oLock != oNode.gameObject) return oLock;
+        }
+        int iTargetRoot = Engine.roots.IndexOf(oTarget.transform.root.gameObject);
+        for (int i = Engine.roots.Count - 1; i >= iTargetRoot; i--)
+        {
+            GameObject oBlock = blockPanel(Engine.roots[i].transform);
+            if (oBlock != null && (i > iTargetRoot || !isUnder(oBlock.transform, oTarget.transform) && !isUnder(oTarget.transform, oBlock.transform))) return oBlock;
+        }
+        return null;
+    }
+
+    private static GameObject blockPanel(Transform oObject)
+    {
+        if (!oObject.gameObject.activeInHierarchy) return null;
+        if (oObject.name == "blockpanel") return oObject.gameObject;
+        for (int i = 0; i < oObject.childCount; i++)
+        {
+            GameObject oBlock = blockPanel(oObject.GetChild(i));
+            if (oBlock != null) return oBlock;
+        }
+        return null;
+    }
+
+    private static bool isUnder(Transform oObject, Transform oAncestor)
+    {
+        for (; oObject != null; oObject = oObject.parent)
+        {
+            if (oObject == oAncestor) return true;
+        }
+        return false;
+    }
+
+    public static string PathOf(GameObject oObject)
+    {
+        Transform oParent = oObject.transform.parent;
+        return oParent == null ? oObject.name : PathOf(oParent.gameObject) + "/" + oObject.name;
     }
 
     // One finger from (x0, y0) to (x1, y1), screen pixels.

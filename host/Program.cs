@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using UnityEngine;
 using UnityEngine.StandIn;
 
 // The host example: loads the menu and plays the commands read from standard input, one a line:
@@ -30,7 +31,7 @@ public static class Program
         switch (aWords[0])
         {
             case "click":
-                if (!Player.Click(aWords[1])) Console.Error.WriteLine("no active object at " + aWords[1]);
+                if (!Player.Click(aWords[1])) Console.Error.WriteLine(refused(aWords[1]));
                 break;
             case "wait":
                 Player.Wait(number(aWords[1]));
@@ -52,6 +53,13 @@ public static class Program
                 break;
         }
         return true;
+    }
+
+    private static string refused(string szPath)
+    {
+        GameObject oTarget = Player.Find(szPath);
+        if (oTarget == null) return "no active object at " + szPath;
+        return szPath + " is covered by " + Player.PathOf(Player.Cover(oTarget));
     }
 
     private static float number(string szWord)

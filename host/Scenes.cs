@@ -35,6 +35,7 @@ public static class Scenes
         Engine.RegisterScene("game", () =>
         {
             GameObject oGame = new GameObject("Game");
+            oGame.transform.Find("Interface/blockpanel").gameObject.SetActive(false);
             oGame.transform.Find("Interface").gameObject.AddComponent<CInterface>();
             oGame.AddComponent<CGame>();
         });

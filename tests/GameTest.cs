@@ -44,7 +44,17 @@ public abstract class GameTest
 
     protected static void Click(string szPath)
     {
-        Assert.True(Player.Click(szPath), "no active object at " + szPath);
+        Assert.True(Player.Click(szPath), "no active, uncovered object at " + szPath);
+    }
+
+    // An open message box covers the panel beneath until it is clicked away.
+    protected static void ClickAwayMessageBox(string szCovered)
+    {
+        Assert.False(Player.Click(szCovered));
+        Player.Wait(0.5f);
+        Click("MessageBox(Clone)");
+        Player.Wait(0.6f);
+        Assert.Null(Player.Find("MessageBox(Clone)"));
     }
 
     protected static void GoTo(params string[] aButtons)

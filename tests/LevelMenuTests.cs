@@ -80,11 +80,18 @@ public class LevelMenuTests : GameTest
         Assert.Equal(250, CMain.s_iCoins);
         Find(BASE_2_BUY);
 
+        Assert.False(Player.Click(PAGES + "layout_base_1/but_0"));
+        Player.Wait(3);
+        Find("LevelMenu");
+
         Click(BASE_2_BUY);
         GoTo(CONFIRM + "but_yes");
         Assert.Null(Player.Find("ConfirmPanel(Clone)"));
         Assert.Equal("50", TextAt("LevelMenu/coin/text_coin/Text"));
         Assert.Null(Player.Find(PAGES + "layout_base_1/lock_menu"));
+        GoTo(PAGES + "layout_base_1/but_0");
+        Assert.Equal("fortress", CMain.s_szLayoutSelected);
+        Find("Game/BoardContainer/Board/tile_143");
 
         // A new run of the host, which loads the saved data.
         Engine.Reset();
@@ -122,6 +129,7 @@ public class LevelMenuTests : GameTest
         Click(SHOP + "but_pack_1");
         Assert.Equal(CLang.TEXT_SHOP_NOT_READY, TextAt("MessageBox(Clone)/general_panel/text_expl/Text"));
         Assert.Equal(0, CMain.s_iCoins);
+        ClickAwayMessageBox(SHOP + "but_pack_1");
 
         Store.PayNextForTests();
         Click(SHOP + "but_pack_1");

@@ -342,7 +342,7 @@ public class MahjongGameTests : GameTest
         StartLayout(1);
         LoseAfterOneCouple();
         Click(END + "but_video");
-        Find("MessageBox(Clone)");
+        ClickAwayMessageBox(END + "but_video");
 
         Advertisement.MakeReadyForTests("rewardedVideo");
         Click(END + "but_video");
