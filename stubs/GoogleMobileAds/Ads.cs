@@ -1,6 +1,6 @@
 // Stand-in for the Google Mobile Ads plug-in (GoogleMobileAds.Api: BannerView, InterstitialAd,
-// AdRequest, AdSize, AdPosition): no ad fills, so a load raises no event, unless a test sets
-// AdLoadTestHook.NextLoadsAnswer; not the real SDK.
+// AdRequest, AdSize, AdPosition): no ad fills, so a load answers OnAdFailedToLoad ("No fill") at the
+// end of the frame, unless a test sets AdLoadTestHook.NextLoadsAnswer; not the real SDK.
 using System;
 using System.Collections.Generic;
 
@@ -40,16 +40,16 @@ namespace GoogleMobileAds.Api
     // What every LoadAd answers from now on (until changed).
     public enum AdLoadAnswer
     {
-        Nothing, // no fill and no event: the default
+        Nothing, // no event at all
         Loaded,  // the ad loads: OnAdLoaded is raised
-        Failed,  // the load fails: OnAdFailedToLoad is raised (Message "No fill")
+        Failed,  // the load fails: OnAdFailedToLoad is raised (Message "No fill"): the default
     }
 
     public static class AdLoadTestHook
     {
         // Test hook: what every following LoadAd answers. The event is raised at the end of the
         // frame (UnityEngine.StandIn.Engine.Defer), after the caller attached its handlers.
-        public static AdLoadAnswer NextLoadsAnswer = AdLoadAnswer.Nothing;
+        public static AdLoadAnswer NextLoadsAnswer = AdLoadAnswer.Failed;
     }
 
     // What BannerView and InterstitialAd share: loading and its events.
