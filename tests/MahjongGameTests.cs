@@ -133,6 +133,26 @@ public class MahjongGameTests : GameTest
     }
 
     [Fact]
+    public void TheBoardIsLaidOutTheSameOnAScreenOfAnotherSize()
+    {
+        StartLayout(1);
+        Vector3[] aDesigned = Tiles().Select(oTile => oTile.transform.localPosition).ToArray();
+        Screen.width = 1920;
+        Screen.height = 1080;
+        try
+        {
+            CMain.s_oMain.gotoGame("tiger", 1);
+            Player.Wait(2.2f);
+            Assert.Equal(aDesigned, Tiles().Select(oTile => oTile.transform.localPosition).ToArray());
+        }
+        finally
+        {
+            Screen.width = 1280;
+            Screen.height = 720;
+        }
+    }
+
+    [Fact]
     public void EveryLayoutOfTheLevelMenuDealsAllItsTiles()
     {
         string[] aLayouts = { "scorpion", "tiger", "dog", "classic", "monument", "pyramids", "arena", "four", "the_wall", "fortress", "spider",

@@ -35,8 +35,8 @@ public class CTile : MonoBehaviour {
         _bHelp = transform.parent.gameObject.TryGetComponent(out oHelp);
 
         // Layout positions are pixels from the board's top left corner; the screen is 1280x720 pixels.
-        float iX = CLayoutSettings.s_pBoardPos.x + pPos.x + TILE_HALF_WIDTH - Screen.width/2f;
-        float iY = Screen.height/2f - CLayoutSettings.s_pBoardPos.y - pPos.y - TILE_HALF_HEIGHT;
+        float iX = CLayoutSettings.s_pBoardPos.x + pPos.x + TILE_HALF_WIDTH - 1280f/2f;
+        float iY = 720f/2f - CLayoutSettings.s_pBoardPos.y - pPos.y - TILE_HALF_HEIGHT;
         transform.localPosition = new Vector3(iX/PIXELS_PER_UNIT, iY/PIXELS_PER_UNIT, -iHeight);
         _oSprite.sortingOrder = iHeight*144 + iIndex;
 
