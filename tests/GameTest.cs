@@ -78,6 +78,6 @@ public abstract class GameTest
         ILeaderboard oBoard = Social.CreateLeaderboard();
         oBoard.id = szBoard;
         oBoard.LoadScores(bOk => { });
-        return oBoard.localUserScore.value;
+        return oBoard.localUserScore == null ? 0 : oBoard.localUserScore.value;
     }
 }

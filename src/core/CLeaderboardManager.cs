@@ -75,9 +75,11 @@ public class CLeaderboardManager : MonoBehaviour
 		
 		leaderboard.LoadScores(result => {
 			Debug.Log ("LEADERRESULT:"+result);
-			if( leaderboard.localUserScore.userID == names[0] ){
+			long iPrevScore = 0;
+			if( leaderboard.localUserScore != null && leaderboard.localUserScore.userID == names[0] ){
+				iPrevScore = leaderboard.localUserScore.value;
+			}
 				
-				long iPrevScore = leaderboard.localUserScore.value;
 				long iScoreToUpdate = iScore + iPrevScore;
 				
 				
@@ -94,7 +96,6 @@ public class CLeaderboardManager : MonoBehaviour
 						oCallback();
 					}
 				);
-			}
 		});
 	}
 	

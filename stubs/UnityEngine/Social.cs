@@ -125,11 +125,11 @@ namespace UnityEngine.SocialPlatforms
             _oUser.authenticated = false;
         }
 
-        internal long KeptScore(string board, string user)
+        internal long? KeptScore(string board, string user)
         {
             Dictionary<string, long> byUser;
             long v;
-            return board != null && _aScores.TryGetValue(board, out byUser) && byUser.TryGetValue(user, out v) ? v : 0;
+            return board != null && _aScores.TryGetValue(board, out byUser) && byUser.TryGetValue(user, out v) ? v : (long?)null;
         }
 
         private class LocalUser : ILocalUser
@@ -161,10 +161,12 @@ namespace UnityEngine.SocialPlatforms
             public UserScope userScope { get; set; }
             public IScore localUserScore { get; private set; }
 
+            // A user with no score on the board has no local score entry, as on Play Games.
             public void LoadScores(Action<bool> callback)
             {
                 string user = _oPlatform._oUser.id;
-                localUserScore = new Score { leaderboardID = id, userID = user, value = _oPlatform.KeptScore(id, user) };
+                long? kept = _oPlatform.KeptScore(id, user);
+                localUserScore = kept == null ? null : new Score { leaderboardID = id, userID = user, value = kept.Value };
                 if (callback != null) callback(_oPlatform._oUser.authenticated && !string.IsNullOrEmpty(id));
             }
         }
