@@ -89,7 +89,7 @@ public class CFacebookManager : MonoBehaviour{
 	void getUserInfo(string field){
 		FB.API("/me?fields="+field, HttpMethod.GET, delegate (IGraphResult graphResult) {
             if(!System.String.IsNullOrEmpty(graphResult.Error)){
-                _iNumUserInfo--;
+                _onAllUserInfoGet();
                 return;
             }
 			s_aFacebookUserInfo[field] = graphResult.ResultDictionary[field] as string;
@@ -115,13 +115,15 @@ public class CFacebookManager : MonoBehaviour{
         
         WWWForm form = new WWWForm();
         form.AddField( "a", "login");
-        form.AddField("email", s_aFacebookUserInfo["email"] );
+        string strEmail;
+        s_aFacebookUserInfo.TryGetValue("email", out strEmail);
+        form.AddField("email", strEmail ?? "" );
         form.AddField("so", strOS );
         form.AddField("game", "dragon_mahjong" );
         form.AddField("ip", strIpAddress );
         WWW w = new WWW("http://your.server.address/",form);
             
-        Debug.Log("---->"+s_aFacebookUserInfo["email"] + " " + strOS+" "+strIpAddress);
+        Debug.Log("---->"+strEmail + " " + strOS+" "+strIpAddress);
                             
         } 
         
