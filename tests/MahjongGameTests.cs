@@ -169,6 +169,18 @@ public class MahjongGameTests : GameTest
         }
     }
 
+    // Pyramids starts with 16 free tiles: about one deal in twelve has no free couple and is dealt again.
+    [Fact]
+    public void ADealWithNoFreeCoupleIsReplacedNotLaidOver()
+    {
+        for (int i = 0; i < 100; i++)
+        {
+            CMain.s_oMain.gotoGame("pyramids", 1);
+            Player.Wait(2.2f);
+            Assert.Equal(144, Tiles().Length);
+        }
+    }
+
     [Fact]
     public void FreeTilesSelectAndDeselectBlockedOnesDoNot()
     {

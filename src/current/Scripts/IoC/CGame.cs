@@ -229,6 +229,9 @@ public class CGame : MonoBehaviour{
 			int index=(int)Math.Floor(UnityEngine.Random.Range(0f,1f)*aTilesValue.Count);
 			string szValue=aTilesValue[index];
 						
+			if(_aTilesMc[i]!=null){
+				Destroy(_aTilesMc[i].gameObject);
+			}
 			GameObject go = Instantiate(Resources.Load("prefab/Tile")) as GameObject;
 			go.transform.SetParent(oBoardContainer);
 			go.transform.name = "tile_"+i;
