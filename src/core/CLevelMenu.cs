@@ -13,7 +13,7 @@ public class CLevelMenu : MonoBehaviour {
 
 	private int			_iCurPage;
 	
-	private int 		_iLevelIndexSelected;
+	private int 		_iPackIndexSelected;
 	
 	private Text		_oTitleText;
 	private Text		_oTypeText;
@@ -106,20 +106,20 @@ public class CLevelMenu : MonoBehaviour {
 		_aPagesName[i] 		= CLang.TEXT_NEWS;
 		_aPages[i]			= _oLayoutButtonContainer.Find("layout_new");
 		
-		CLayoutButton[] aCLO = _aPages[i].GetComponentsInChildren<CLayoutButton>();
-		aCLO[0].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[0].GetComponent<CLayoutButton>().init("scorpion", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_SCORPION);
+		CLayoutButton[] aLayoutButtons = _aPages[i].GetComponentsInChildren<CLayoutButton>();
+		aLayoutButtons[0].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[0].GetComponent<CLayoutButton>().init("scorpion", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_SCORPION);
 		
-		aCLO[1].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[1].GetComponent<CLayoutButton>().init("tiger", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_TIGER);
+		aLayoutButtons[1].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[1].GetComponent<CLayoutButton>().init("tiger", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_TIGER);
 		
-		aCLO[2].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[2].GetComponent<CLayoutButton>().init("dog", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_DOG);
-		aCLO[2].GetComponent<CLayoutButton>().setNew();
+		aLayoutButtons[2].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[2].GetComponent<CLayoutButton>().init("dog", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_DOG);
+		aLayoutButtons[2].GetComponent<CLayoutButton>().setNew();
 		
-		aCLO[3].GetComponent<CLayoutButton>().obscure();
-		aCLO[4].GetComponent<CLayoutButton>().obscure();
-		aCLO[5].GetComponent<CLayoutButton>().obscure();
+		aLayoutButtons[3].GetComponent<CLayoutButton>().obscure();
+		aLayoutButtons[4].GetComponent<CLayoutButton>().obscure();
+		aLayoutButtons[5].GetComponent<CLayoutButton>().obscure();
 	}
 	
 	private void _setPageBase0(){
@@ -138,24 +138,24 @@ public class CLevelMenu : MonoBehaviour {
 		oLockMenu.transform.Find("coin").Find("text_coin").Find("Text").GetComponent<Text>().text = settings.LAYOUT_PACK_COST[iPackIndex].ToString();
 		ctl_utils.setTextProps(oLockMenu.transform.Find("coin").Find("text_coin").Find("Text").GetComponent<Text>(),"fonts/go3v2-webfont","FFFF00FF","FF6C00FF");
 		
-		CLayoutButton[] aCLO = _aPages[i].GetComponentsInChildren<CLayoutButton>();
-		aCLO[0].GetComponent<CLayoutButton>().init("classic", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_CLASSIC);
-		aCLO[0].GetComponent<CLayoutButton>().addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		CLayoutButton[] aLayoutButtons = _aPages[i].GetComponentsInChildren<CLayoutButton>();
+		aLayoutButtons[0].GetComponent<CLayoutButton>().init("classic", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_CLASSIC);
+		aLayoutButtons[0].GetComponent<CLayoutButton>().addEventListener(ON_MOUSE_UP, this._onLayoutClick);
 		
-		aCLO[1].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[1].GetComponent<CLayoutButton>().init("monument", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_MONUMENT);
+		aLayoutButtons[1].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[1].GetComponent<CLayoutButton>().init("monument", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_MONUMENT);
 		
-		aCLO[2].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[2].GetComponent<CLayoutButton>().init("pyramids", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_PYRAMIDS);
+		aLayoutButtons[2].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[2].GetComponent<CLayoutButton>().init("pyramids", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_PYRAMIDS);
 		
-		aCLO[3].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[3].GetComponent<CLayoutButton>().init("arena", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_ARENA);
+		aLayoutButtons[3].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[3].GetComponent<CLayoutButton>().init("arena", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_ARENA);
 		
-		aCLO[4].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[4].GetComponent<CLayoutButton>().init("four", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_FOUR);
+		aLayoutButtons[4].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[4].GetComponent<CLayoutButton>().init("four", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_FOUR);
 		
-		aCLO[5].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[5].GetComponent<CLayoutButton>().init("the_wall", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_THE_WALL);
+		aLayoutButtons[5].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[5].GetComponent<CLayoutButton>().init("the_wall", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_THE_WALL);
 	}
 	
 	private void _setPageBase1(){
@@ -173,25 +173,25 @@ public class CLevelMenu : MonoBehaviour {
 		oLockMenu.transform.Find("coin").Find("text_coin").Find("Text").GetComponent<Text>().text = settings.LAYOUT_PACK_COST[iPackIndex].ToString();
 		ctl_utils.setTextProps(oLockMenu.transform.Find("coin").Find("text_coin").Find("Text").GetComponent<Text>(),"fonts/go3v2-webfont","FFFF00FF","FF6C00FF");
 		
-		CLayoutButton[] aCLO = _aPages[i].GetComponentsInChildren<CLayoutButton>();
+		CLayoutButton[] aLayoutButtons = _aPages[i].GetComponentsInChildren<CLayoutButton>();
 		
-		aCLO[0].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[0].GetComponent<CLayoutButton>().init("fortress", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_FORTRESS);
+		aLayoutButtons[0].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[0].GetComponent<CLayoutButton>().init("fortress", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_FORTRESS);
 		
-		aCLO[1].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[1].GetComponent<CLayoutButton>().init("spider", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_SPIDER);
+		aLayoutButtons[1].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[1].GetComponent<CLayoutButton>().init("spider", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_SPIDER);
 		
-		aCLO[2].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[2].GetComponent<CLayoutButton>().init("circle", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_CIRCLE);
+		aLayoutButtons[2].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[2].GetComponent<CLayoutButton>().init("circle", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_CIRCLE);
 		
-		aCLO[3].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[3].GetComponent<CLayoutButton>().init("ship", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_SHIP);
+		aLayoutButtons[3].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[3].GetComponent<CLayoutButton>().init("ship", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_SHIP);
 		
-		aCLO[4].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[4].GetComponent<CLayoutButton>().init("heart", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_HEART);
+		aLayoutButtons[4].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[4].GetComponent<CLayoutButton>().init("heart", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_HEART);
 		
-		aCLO[5].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[5].GetComponent<CLayoutButton>().init("ruins", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_RUINS);
+		aLayoutButtons[5].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[5].GetComponent<CLayoutButton>().init("ruins", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_RUINS);
 	}
 	
 	private void _setPagePack0(){
@@ -209,24 +209,24 @@ public class CLevelMenu : MonoBehaviour {
 		oLockMenu.transform.Find("coin").Find("text_coin").Find("Text").GetComponent<Text>().text = settings.LAYOUT_PACK_COST[iPackIndex].ToString();
 		ctl_utils.setTextProps(oLockMenu.transform.Find("coin").Find("text_coin").Find("Text").GetComponent<Text>(),"fonts/go3v2-webfont","FFFF00FF","FF6C00FF");
 		
-		CLayoutButton[] aCLO = _aPages[i].GetComponentsInChildren<CLayoutButton>();
-		aCLO[0].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[0].GetComponent<CLayoutButton>().init("arrow", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_ARROW);
+		CLayoutButton[] aLayoutButtons = _aPages[i].GetComponentsInChildren<CLayoutButton>();
+		aLayoutButtons[0].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[0].GetComponent<CLayoutButton>().init("arrow", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_ARROW);
 		
-		aCLO[1].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[1].GetComponent<CLayoutButton>().init("temple", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_TEMPLE);
+		aLayoutButtons[1].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[1].GetComponent<CLayoutButton>().init("temple", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_TEMPLE);
 		
-		aCLO[2].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[2].GetComponent<CLayoutButton>().init("west", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_WEST);
+		aLayoutButtons[2].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[2].GetComponent<CLayoutButton>().init("west", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_WEST);
 		
-		aCLO[3].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[3].GetComponent<CLayoutButton>().init("hourglass", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_HOURGLASS);
+		aLayoutButtons[3].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[3].GetComponent<CLayoutButton>().init("hourglass", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_HOURGLASS);
 		
-		aCLO[4].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[4].GetComponent<CLayoutButton>().init("letters", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_LETTERS);
+		aLayoutButtons[4].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[4].GetComponent<CLayoutButton>().init("letters", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_LETTERS);
 		
-		aCLO[5].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[5].GetComponent<CLayoutButton>().init("fighter", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_FIGHTER);
+		aLayoutButtons[5].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[5].GetComponent<CLayoutButton>().init("fighter", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_FIGHTER);
 	}
 	
 	private void _setPage7Wonder(){
@@ -244,27 +244,27 @@ public class CLevelMenu : MonoBehaviour {
 		oLockMenu.transform.Find("coin").Find("text_coin").Find("Text").GetComponent<Text>().text = settings.LAYOUT_PACK_COST[iPackIndex].ToString();
 		ctl_utils.setTextProps(oLockMenu.transform.Find("coin").Find("text_coin").Find("Text").GetComponent<Text>(),"fonts/go3v2-webfont","FFFF00FF","FF6C00FF");
 		
-		CLayoutButton[] aCLO = _aPages[i].GetComponentsInChildren<CLayoutButton>();
-		aCLO[0].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[0].GetComponent<CLayoutButton>().init("artemis_temple", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_ARTEMIS_TEMPLE);
+		CLayoutButton[] aLayoutButtons = _aPages[i].GetComponentsInChildren<CLayoutButton>();
+		aLayoutButtons[0].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[0].GetComponent<CLayoutButton>().init("artemis_temple", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_ARTEMIS_TEMPLE);
 		
-		aCLO[1].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[1].GetComponent<CLayoutButton>().init("zeus", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_ZEUS);
+		aLayoutButtons[1].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[1].GetComponent<CLayoutButton>().init("zeus", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_ZEUS);
 		
-		aCLO[2].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[2].GetComponent<CLayoutButton>().init("hanging_gardens", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_HANGING_GARDENS);
+		aLayoutButtons[2].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[2].GetComponent<CLayoutButton>().init("hanging_gardens", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_HANGING_GARDENS);
 		
-		aCLO[3].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[3].GetComponent<CLayoutButton>().init("lighthouse", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_LIGHTHOUSE);
+		aLayoutButtons[3].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[3].GetComponent<CLayoutButton>().init("lighthouse", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_LIGHTHOUSE);
 		
-		aCLO[4].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[4].GetComponent<CLayoutButton>().init("colossus", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_COLOSSUS);
+		aLayoutButtons[4].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[4].GetComponent<CLayoutButton>().init("colossus", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_COLOSSUS);
 		
-		aCLO[5].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[5].GetComponent<CLayoutButton>().init("mausoleum", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_MAUSOLEUM);
+		aLayoutButtons[5].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[5].GetComponent<CLayoutButton>().init("mausoleum", DIFFICULTY_EASY, CLang.TEXT_LAYOUT_MAUSOLEUM);
 		
-		aCLO[6].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[6].GetComponent<CLayoutButton>().init("great_pyramid", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_GREAT_PYRAMID);
+		aLayoutButtons[6].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[6].GetComponent<CLayoutButton>().init("great_pyramid", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_GREAT_PYRAMID);
 		
 	}
 	
@@ -283,24 +283,24 @@ public class CLevelMenu : MonoBehaviour {
 		oLockMenu.transform.Find("coin").Find("text_coin").Find("Text").GetComponent<Text>().text = settings.LAYOUT_PACK_COST[iPackIndex].ToString();
 		ctl_utils.setTextProps(oLockMenu.transform.Find("coin").Find("text_coin").Find("Text").GetComponent<Text>(),"fonts/go3v2-webfont","FFFF00FF","FF6C00FF");
 		
-		CLayoutButton[] aCLO = _aPages[i].GetComponentsInChildren<CLayoutButton>();
-		aCLO[0].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[0].GetComponent<CLayoutButton>().init("snowflake", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_SNOWFLAKE);
+		CLayoutButton[] aLayoutButtons = _aPages[i].GetComponentsInChildren<CLayoutButton>();
+		aLayoutButtons[0].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[0].GetComponent<CLayoutButton>().init("snowflake", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_SNOWFLAKE);
 		
-		aCLO[1].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[1].GetComponent<CLayoutButton>().init("snowman", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_SNOWMAN);
+		aLayoutButtons[1].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[1].GetComponent<CLayoutButton>().init("snowman", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_SNOWMAN);
 		
-		aCLO[2].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[2].GetComponent<CLayoutButton>().init("umbrella", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_UMBRELLA);
+		aLayoutButtons[2].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[2].GetComponent<CLayoutButton>().init("umbrella", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_UMBRELLA);
 		
-		aCLO[3].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[3].GetComponent<CLayoutButton>().init("ice_skate", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_ICE_SKATE);
+		aLayoutButtons[3].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[3].GetComponent<CLayoutButton>().init("ice_skate", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_ICE_SKATE);
 		
-		aCLO[4].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[4].GetComponent<CLayoutButton>().init("hot_chocolate", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_HOT_CHOCOLATE);
+		aLayoutButtons[4].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[4].GetComponent<CLayoutButton>().init("hot_chocolate", DIFFICULTY_HARD, CLang.TEXT_LAYOUT_HOT_CHOCOLATE);
 		
-		aCLO[5].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
-		aCLO[5].GetComponent<CLayoutButton>().init("fir_tree", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_FIR_TREE);
+		aLayoutButtons[5].addEventListener(ON_MOUSE_UP, this._onLayoutClick);
+		aLayoutButtons[5].GetComponent<CLayoutButton>().init("fir_tree", DIFFICULTY_MEDIUM, CLang.TEXT_LAYOUT_FIR_TREE);
 		
 	}
 	
@@ -356,9 +356,9 @@ public class CLevelMenu : MonoBehaviour {
 
 	private void _onLockPanel(object[] aParam)
 	{
-		_iLevelIndexSelected = (int)aParam[0];
+		_iPackIndexSelected = (int)aParam[0];
 		
-		if(CMain.s_iCoins >= settings.LAYOUT_PACK_COST[_iLevelIndexSelected]){
+		if(CMain.s_iCoins >= settings.LAYOUT_PACK_COST[_iPackIndexSelected]){
 
 			GameObject oPanel = Instantiate(Resources.Load("prefab/ConfirmPanel")) as GameObject;
 			oPanel.GetComponent<CConfirmPanel>().setConfirmBut( _onAcceptBuy );
@@ -374,8 +374,8 @@ public class CLevelMenu : MonoBehaviour {
 	
 	private void _onAcceptBuy(object[] aParam){
 
-		CMain.s_iCoins -= settings.LAYOUT_PACK_COST[_iLevelIndexSelected];
-		CMain.s_aEnabledLayoutPack[_iLevelIndexSelected] = true;
+		CMain.s_iCoins -= settings.LAYOUT_PACK_COST[_iPackIndexSelected];
+		CMain.s_aEnabledLayoutPack[_iPackIndexSelected] = true;
 		
 		gameStateManager.setData(null);
 		
