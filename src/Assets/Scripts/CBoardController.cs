@@ -31,18 +31,18 @@ using UnityEngine;
 
             // Find the difference in the distances between each frame.  
             float deltaMagnitudeDiff = prevTouchDeltaMag - touchDeltaMag;
-            float _pZoom = gameObject.transform.localScale.x - deltaMagnitudeDiff * _iZoomSpeed;
-            Debug.Log(_pZoom);
+            float iZoom = gameObject.transform.localScale.x - deltaMagnitudeDiff * _iZoomSpeed;
+            Debug.Log(iZoom);
 
 
 
-            if (_pZoom < CGame.s_oGame.getStartBoardScale())
-                _pZoom = CGame.s_oGame.getStartBoardScale();
+            if (iZoom < CGame.s_oGame.getStartBoardScale())
+                iZoom = CGame.s_oGame.getStartBoardScale();
 
-            if (_pZoom > _iMaxZoom)
-                _pZoom = _iMaxZoom;
+            if (iZoom > _iMaxZoom)
+                iZoom = _iMaxZoom;
 
-            gameObject.transform.localScale = new Vector3(_pZoom, _pZoom, gameObject.transform.localScale.z);
+            gameObject.transform.localScale = new Vector3(iZoom, iZoom, gameObject.transform.localScale.z);
         }
 
         void _pan()
@@ -65,9 +65,9 @@ using UnityEngine;
                 if (_iPanActivationAccumulator > _iPanActivationTolerance)
                 {
                     CInterface.s_oInterface.showPanBut(true);
-                    float _pPosX = gameObject.transform.position.x + pDeltaPos.x;
-                    float _pPosY = gameObject.transform.position.y + pDeltaPos.y;
-                    gameObject.transform.position = new Vector3(_pPosX, _pPosY, gameObject.transform.position.z);
+                    float iPosX = gameObject.transform.position.x + pDeltaPos.x;
+                    float iPosY = gameObject.transform.position.y + pDeltaPos.y;
+                    gameObject.transform.position = new Vector3(iPosX, iPosY, gameObject.transform.position.z);
                 }
                 _pStartPos = Camera.main.ScreenToWorldPoint(touch.position);
             }
