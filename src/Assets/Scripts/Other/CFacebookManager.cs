@@ -10,7 +10,7 @@ public class CFacebookManager : MonoBehaviour{
     
 
     FacebookDelegate<ILoginResult> authorizationCallback;
-    ILoginResult _iLoginResult;
+    ILoginResult _oLoginResult;
     int _iNumUserInfo;
        
         
@@ -58,12 +58,12 @@ public class CFacebookManager : MonoBehaviour{
     }
 
 	void AuthCallback (ILoginResult result){
-        _iLoginResult = result;
+        _oLoginResult = result;
         
 		if (FB.IsLoggedIn){
 				
-			AccessToken aat = AccessToken.CurrentAccessToken;
-			foreach (string perm in aat.Permissions){
+			AccessToken oAccessToken = AccessToken.CurrentAccessToken;
+			foreach (string perm in oAccessToken.Permissions){
 				switch(perm){
 					case "email":
 						_iNumUserInfo++;
@@ -81,7 +81,7 @@ public class CFacebookManager : MonoBehaviour{
 
 		} else {
 			Debug.Log("User cancelled login");
-            authorizationCallback(_iLoginResult);
+            authorizationCallback(_oLoginResult);
 
 		}
 	}
@@ -104,7 +104,7 @@ public class CFacebookManager : MonoBehaviour{
        _iNumUserInfo--;
        
        if(_iNumUserInfo == 0){
-         authorizationCallback(_iLoginResult);       
+         authorizationCallback(_oLoginResult);       
       
         //IP
         string strIpAddress;
