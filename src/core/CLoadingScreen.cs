@@ -11,7 +11,7 @@ public class CLoadingScreen : MonoBehaviour
 	
 	private GameObject 	_oLoadingScreen;
 
-	private CLoadingScreen.ActionWithParam _aCbCompleted;
+	private CLoadingScreen.ActionWithParam _oCbCompleted;
 	
 	private void Awake()
 	{
@@ -23,7 +23,7 @@ public class CLoadingScreen : MonoBehaviour
 	
 	public void playAnimation(CLoadingScreen.ActionWithParam cbCompleted, params object[] aParam){
 		
-		_aCbCompleted = cbCompleted;
+		_oCbCompleted = cbCompleted;
 		
 		if(aParam.Length > 0){
 			_aParam = aParam;
@@ -46,7 +46,7 @@ public class CLoadingScreen : MonoBehaviour
 	
 	private void _onFinishFade()
 	{
-		_aCbCompleted( _aParam );
+		_oCbCompleted( _aParam );
 	}
 	
 	public void completeAnimation()
