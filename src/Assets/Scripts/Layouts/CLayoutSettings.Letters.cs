@@ -7,8 +7,8 @@ public static partial class CLayoutSettings
 		s_pBoardPos = new Vector2(70f, 70f);
 		s_iScoreMultByDifficulty = 1;
 		s_iCoinsBonusForWin = 10;
-		float num = (float)Screen.width / (float)Screen.height;
-		if (num < 1.7777778f)
+		float iAspect = (float)Screen.width / (float)Screen.height;
+		if (iAspect < 1.7777778f)
 		{
 			s_iStartScale = 0.85f;
 		}
