@@ -89,13 +89,11 @@ public class CInterface : MonoBehaviour {
     }
     
     public void refreshBonusTime(float iBonusTime){
-        string szTime = ctl_utils.formatTime2(Mathf.Ceil(iBonusTime));
-        _oTextBonusTime.text = szTime.ToString();
+        _oTextBonusTime.text = ctl_utils.formatTime2(Mathf.Ceil(iBonusTime));
     }
     
     public void refreshTime(float iTime){
-        string szTime = ctl_utils.formatTime(Mathf.Floor(iTime*1000));
-        _oTime.text = szTime.ToString();
+        _oTime.text = ctl_utils.formatTime(Mathf.Floor(iTime*1000));
     }
     
     
