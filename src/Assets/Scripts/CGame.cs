@@ -376,9 +376,7 @@ public class CGame : MonoBehaviour{
 	private void _checkForSimilarBlock(CTile oTileRemoved){
 		List<BlockingCell> aBlockList = oTileRemoved.getBlockList();
 		for(int i=0;i<aBlockList.Count;i++){
-			CTile oTile;
-			oTile = _aTilesMc[aBlockList[i].index];
-			oTile.removeBlock(oTileRemoved.getIndex());
+			_aTilesMc[aBlockList[i].index].removeBlock(oTileRemoved.getIndex());
 		}
 	}
 	
