@@ -153,7 +153,6 @@ public class CFacebookManager : MonoBehaviour{
 		System.Uri link = new System.Uri("https://developers.facebook.com/");
 		string linkName = CLang.FACEBOOK_TEXT_MYHIGHSCORE;
 		string linkDesc = CLang.FACEBOOK_TEXT_THINKYOU + iScore.ToString() + CLang.FACEBOOK_TEXT_SCORE;
-		FacebookDelegate<IShareResult> callback = functionCallback;
-		FB.ShareLink(link, linkName, linkDesc, null, callback);
+		FB.ShareLink(link, linkName, linkDesc, null, functionCallback);
     }
 }
