@@ -100,10 +100,8 @@ public class CAdMob : IAdsProvider
 	
 	public void RequestBanner()
 	{
-		string szBanner = _szBannerID;
-
 		_oBannerPosition= AdPosition.Bottom;
-		_oBannerView 	= new BannerView(szBanner, AdSize.SmartBanner, _oBannerPosition);
+		_oBannerView 	= new BannerView(_szBannerID, AdSize.SmartBanner, _oBannerPosition);
 		AdRequest oRequest = new AdRequest.Builder().AddTestDevice(AdRequest.TestDeviceSimulator)
 		                                            .AddTestDevice("YOUR_TEST_DEVICE_ID")  // My test device.
 		                                            .Build();
@@ -143,9 +141,7 @@ public class CAdMob : IAdsProvider
 	
 	public void RequestInterstitial()
 	{
-		string szInterstitialBanner = _szInterstitialID;
-
-		_oInterstitial 	= new InterstitialAd(szInterstitialBanner);
+		_oInterstitial 	= new InterstitialAd(_szInterstitialID);
 		
 		AdRequest oRequest = new AdRequest.Builder().AddTestDevice(AdRequest.TestDeviceSimulator)
 		                                            .AddTestDevice("YOUR_TEST_DEVICE_ID")  // My test device.
