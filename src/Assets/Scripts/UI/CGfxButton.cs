@@ -40,9 +40,9 @@ public class CGfxButton : MonoBehaviour {
 	
 	public void desaturate(bool bVal){
 		if(!bVal){
-			((Renderer)gameObject.transform.GetComponent<SpriteRenderer>()).material = new Material(Shader.Find("Sprites/Default"));
+			gameObject.transform.GetComponent<SpriteRenderer>().material = new Material(Shader.Find("Sprites/Default"));
 		}else{
-			((Renderer)gameObject.transform.GetComponent<SpriteRenderer>()).material = Instantiate(Resources.Load("shaders/saturation",typeof(Material))) as Material;
+			gameObject.transform.GetComponent<SpriteRenderer>().material = Instantiate(Resources.Load("shaders/saturation",typeof(Material))) as Material;
 		}
 	}
 	
