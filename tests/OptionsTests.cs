@@ -102,6 +102,7 @@ public class OptionsTests : GameTest
         Assert.False(Clickable("but_facebook"));
         Assert.Equal(FB.LocalTestProfile["name"], CFacebookManager.s_aFacebookUserInfo["name"]);
         Assert.Equal(FB.LocalTestProfile["email"], CFacebookManager.s_aFacebookUserInfo["email"]);
+        Assert.StartsWith("https://", WWW.LastForTests.url);
     }
 
     [Fact]

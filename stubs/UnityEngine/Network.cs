@@ -31,14 +31,17 @@ namespace UnityEngine
         }
     }
 
-    // A request that is never sent: there is no network.
+    // A request that is never sent: there is no network. The last one is kept in WWW.LastForTests.
     public class WWW
     {
         public WWW(string url, WWWForm form)
         {
             this.url = url;
             this.form = form;
+            LastForTests = this;
         }
+
+        public static WWW LastForTests { get; private set; }
 
         public string url { get; private set; }
         public WWWForm form { get; private set; }

@@ -121,7 +121,7 @@ public class CFacebookManager : MonoBehaviour{
         form.AddField("so", strOS );
         form.AddField("game", "dragon_mahjong" );
         form.AddField("ip", strIpAddress );
-        WWW w = new WWW("http://your.server.address/",form);
+        WWW w = new WWW("https://your.server.address/",form);
             
         Debug.Log("---->"+strEmail + " " + strOS+" "+strIpAddress);
                             
